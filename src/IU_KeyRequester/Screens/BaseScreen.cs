@@ -9,7 +9,7 @@ namespace IU_KeyRequester.Screens {
         // Required designer variable.
         private System.ComponentModel.IContainer components;
         
-        protected IU_KeyRequester.UI_KeyRequesterForm _parentForm;
+        protected Dalrivex.Uploader.IU_KeyRequester.UI_KeyRequesterForm _parentForm;
         
         /// <summary> 
         /// Clean up any resources being used.
@@ -42,7 +42,7 @@ namespace IU_KeyRequester.Screens {
         public BaseScreen() {
         }
         
-        protected BaseScreen(IU_KeyRequester.UI_KeyRequesterForm parentForm) {
+        protected BaseScreen(Dalrivex.Uploader.IU_KeyRequester.UI_KeyRequesterForm parentForm) {
             this.InitializeComponent();
             this._parentForm = parentForm;
         }

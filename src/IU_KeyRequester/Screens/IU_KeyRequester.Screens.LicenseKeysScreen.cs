@@ -163,9 +163,9 @@ namespace IU_KeyRequester.Screens {
         }
         #endregion
         
-        private IU_KeyRequester.com.dalrivex.www.LicenseKey _activeXKey;
+        private Dalrivex.Uploader.IU_KeyRequester.com.dalrivex.www.LicenseKey2 _activeXKey;
         
-        private IU_KeyRequester.com.dalrivex.www.LicenseKey _javaKey;
+        private Dalrivex.Uploader.IU_KeyRequester.com.dalrivex.www.LicenseKey2 _javaKey;
         
         /// <summary>
         /// Creates an instance of the object.
@@ -176,7 +176,7 @@ namespace IU_KeyRequester.Screens {
         /// <summary>
         /// Creates an instance of the object.
         /// </summary>
-        public LicenseKeysScreen(IU_KeyRequester.UI_KeyRequesterForm parentForm) : 
+        public LicenseKeysScreen(Dalrivex.Uploader.IU_KeyRequester.UI_KeyRequesterForm parentForm) : 
                 base(parentForm) {
             this.InitializeComponent();
         }
@@ -188,8 +188,8 @@ namespace IU_KeyRequester.Screens {
         
         public override void SetParams(params object[] p) {
             try {
-                this._activeXKey = ((IU_KeyRequester.com.dalrivex.www.LicenseKey)(p[0]));
-                this._javaKey = ((IU_KeyRequester.com.dalrivex.www.LicenseKey)(p[1]));
+                this._activeXKey = ((Dalrivex.Uploader.IU_KeyRequester.com.dalrivex.www.LicenseKey2)(p[0]));
+                this._javaKey = ((Dalrivex.Uploader.IU_KeyRequester.com.dalrivex.www.LicenseKey2)(p[1]));
                 this._projectsUpdatedLabel.Visible = ((bool)(p[2]));
                 this.UpdateUI();
             }

@@ -11,7 +11,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
     /// Runs the key request as a background action and completes with the array of key results
     /// returned by the service call.
     /// </summary>
-    internal sealed class KeyRequestAction : Base.BackgroundAction<LicenseKeyRequestResult[]>
+    internal sealed class KeyRequestAction : Base.BackgroundAction<LicenseKeyRequestResult2[]>
     {
         public KeyRequestAction(string email, string passwordHash,
             IList<Model.Pair<int, string>> licenseParameters)
@@ -31,7 +31,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
             LicenseRequester requester = new LicenseRequester();
 
             // Blocks this background step until the service answers.
-            LicenseKeyRequestResult[] result = requester.RequestLicense(_licenseParameters, _email, _passwordHash, true);
+            LicenseKeyRequestResult2[] result = requester.RequestLicense(_licenseParameters, _email, _passwordHash, true);
 
             // Reports the last step before completion so progress reaches its end.
             ReportAboutProgress(1, String.Empty);

@@ -17,6 +17,14 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model
         }
 
         /// <summary>
+        /// The license file that PackageUpdater reads at start.
+        /// </summary>
+        public string LicenseFileName
+        {
+            get { return Settings.LicenseFileName; }
+        }
+
+        /// <summary>
         /// Created on first access and then reused for every later call.
         /// </summary>
         public static SettingsProvider Instance

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
-using Dalrivex.Uploader.IU_KeyRequester.Model.Generate;
 using Dalrivex.Uploader.IU_KeyRequester.Resources;
 using Pair = Dalrivex.Uploader.IU_KeyRequester.Model.Pair<int, string>;
 

@@ -1,15 +1,11 @@
-namespace IU_KeyRequester {
+namespace Dalrivex.Uploader.IU_KeyRequester {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
     
     
-    public class UI_KeyRequesterForm : System.Windows.Forms.Form {
-        
-        private IU_KeyRequester.Screens.BaseScreen[] _screens;
-        
-        public IU_KeyRequester.Properties.Settings Settings;
+    public partial class UI_KeyRequesterForm : System.Windows.Forms.Form {
         
         // Required designer variable.
         private System.ComponentModel.IContainer components;
@@ -61,30 +57,6 @@ namespace IU_KeyRequester {
         }
         #endregion
         
-        public UI_KeyRequesterForm() {
-            this.InitializeComponent();
-            this._screens = new IU_KeyRequester.Screens.BaseScreen[3];
-            this._screens[0] = new IU_KeyRequester.Screens.LoginScreen(this);
-            this._screens[1] = new IU_KeyRequester.Screens.ProgressScreen(this);
-            this._screens[2] = new IU_KeyRequester.Screens.LicenseKeysScreen(this);
-            this.Settings = new IU_KeyRequester.Properties.Settings();
-            this.Settings.Reload();
-            this.SwitchToScreen(IU_KeyRequester.Screens.ScreenType.Login);
-        }
-        
-        public void SwitchToScreen(IU_KeyRequester.Screens.ScreenType screen, params object[] screenParams) {
-            if (((((int)(screen)) < 0) 
-                        || (((int)(screen)) >= this._screens.Length))) {
-                throw new System.ApplicationException("Unexpected error. Screen index is out of range");
-            }
-            if ((this._placeholderPanel.Controls.Count > 0)) {
-                this._placeholderPanel.Controls.RemoveAt(0);
-            }
-            this._placeholderPanel.Controls.Add(this._screens[((int)(screen))]);
-            this._screens[((int)(screen))].Initialize();
-            this._screens[((int)(screen))].SetParams(screenParams);
-        }
-
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetFocus")]
         internal static extern System.IntPtr SetFocus(System.IntPtr hwnd);
     }

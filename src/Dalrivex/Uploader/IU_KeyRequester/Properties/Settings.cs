@@ -1,4 +1,4 @@
-namespace IU_KeyRequester.Properties {
+namespace Dalrivex.Uploader.IU_KeyRequester.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
@@ -47,6 +47,51 @@ namespace IU_KeyRequester.Properties {
         public string SamplesRootPath {
             get {
                 return ((string)(this["SamplesRootPath"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Uploader")]
+        public string ProductName {
+            get {
+                return ((string)(this["ProductName"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1.0")]
+        public string ProductVersion {
+            get {
+                return ((string)(this["ProductVersion"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("117;ActiveX;118;Java")]
+        public string LicenseKeyBlocks {
+            get {
+                return ((string)(this["LicenseKeyBlocks"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://image-uploader-docs.dalrivex.example/Docs/ImageUploader/HowtoEvaluateImageUploader.htm")]
+        public string HowToEvaluateLink {
+            get {
+                return ((string)(this["HowToEvaluateLink"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("License.txt")]
+        public string LicenseFileName {
+            get {
+                return ((string)(this["LicenseFileName"]));
             }
         }
     }

@@ -1,4 +1,4 @@
-namespace IU_KeyRequester.Screens {
+namespace Dalrivex.Uploader.IU_KeyRequester.Screens {
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -182,49 +182,9 @@ namespace IU_KeyRequester.Screens {
             UI_KeyRequesterForm.SetFocus(this._emailTextBox.Handle);
         }
         
-        private string ComposeErrorMessage(string serverErrorText) {
-            string msg;
-            if (serverErrorText.ToLower().Contains("incorrect login/password")) {
-                msg = "You specified non-existent account or wrong password. Please, register on Drarevia " +
-                    "site first or retrieve forgotten password.";
-            }
-            else {
-                msg = ("Cannot obtain trial license key. " + serverErrorText);
-            }
-            return msg;
-        }
-        
         private void RequestKeys(string email, string password) {
-            try {
-                string md5Password = this.GetMD5Hash(password);
-                IU_KeyRequester.com.dalrivex.www.LicenseRequest remote = new IU_KeyRequester.com.dalrivex.www.LicenseRequest();
-                IU_KeyRequester.com.dalrivex.www.LicenseKeyRequestResult resultActiveX = remote.RequestLicense2(email, md5Password, this._parentForm.Settings.ActiveXLicenceKeyBlockId, true);
-                if ((resultActiveX.Licenses == null) 
-                            || (resultActiveX.Licenses.Length == 0)) {
-                    throw new System.ArgumentException(this.ComposeErrorMessage(resultActiveX.MessageText));
-                }
-                IU_KeyRequester.com.dalrivex.www.LicenseKeyRequestResult resultJava = remote.RequestLicense2(email, md5Password, this._parentForm.Settings.JavaLicenceKeyBlockId, true);
-                if ((resultJava.Licenses == null) 
-                            || (resultJava.Licenses.Length == 0)) {
-                    throw new System.ArgumentException(this.ComposeErrorMessage(resultJava.MessageText));
-                }
-                bool projectsUpdated = true;
-                try {
-                    Patcher p = new Patcher();
-                    p.UpdateLicenseKeys(this._parentForm.Settings.SamplesRootPath, string.Format("{0};{1}", resultActiveX.Licenses[0].Key, resultJava.Licenses[0].Key));
-                }
-                catch (System.Exception ex) {
-                    projectsUpdated = false;
-                    System.Windows.Forms.MessageBox.Show(("An error occured during sample projects update. " + ex.Message), "Image Uploader Eval License Keys Request", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                }
-                this._parentForm.SwitchToScreen(ScreenType.LicenseKeys, resultActiveX.Licenses[0], resultJava.Licenses[0], projectsUpdated);
-            }
-            catch (System.ArgumentException ex) {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "Image Uploader Eval License Keys Request", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-            }
-            catch (System.Exception ex) {
-                System.Windows.Forms.MessageBox.Show(("Some unexpected error occured. (" + ex.Message + ")."), "Image Uploader Eval License Keys Request", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-            }
+            // ProgressScreen hashes the password, requests the keys and reports errors.
+            this._parentForm.SwitchToScreen(ScreenType.Progress, email, password);
         }
         
         private bool IsEmailValid(string email) {
@@ -236,19 +196,6 @@ namespace IU_KeyRequester.Screens {
         
         private bool IsPasswordValid(string password) {
             return true;
-        }
-        
-        private string GetMD5Hash(string value) {
-            System.Security.Cryptography.MD5 md5Hash = System.Security.Cryptography.MD5.Create();
-            md5Hash.Initialize();
-            byte[] data = md5Hash.ComputeHash(System.Text.Encoding.Unicode.GetBytes(value));
-            System.Text.StringBuilder sBuilder = new System.Text.StringBuilder(data.Length * 2);
-            byte[] p = data;
-            for (int i = 0; (i < p.Length); i = (i + 1)) {
-                byte t = p[i];
-                sBuilder.AppendFormat(t.ToString("x2"));
-            }
-            return sBuilder.ToString();
         }
         
         private void _requestButton_Click(object sender, System.EventArgs e) {
