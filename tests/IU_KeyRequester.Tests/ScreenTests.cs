@@ -27,7 +27,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Tests
         [Test]
         public void RequestKeysWithGoodEmailShowsProgressScreen()
         {
-            using (UI_KeyRequesterForm form = new UI_KeyRequesterForm())
+            using (EnterForm form = new EnterForm())
             {
                 form.Show();
                 Find(form, "_emailTextBox").Text = "user@example.com";
@@ -36,6 +36,19 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Tests
                 ((Button)Find(form, "_requestButton")).PerformClick();
 
                 Assert.IsInstanceOf<ProgressScreen>(form.Controls[0]);
+
+                // Enter on the Progress screen must not press the Login screen's button again.
+                Control progress = form.Controls[0];
+                form.PressEnter();
+                Assert.AreSame(progress, form.Controls[0]);
+            }
+        }
+
+        private class EnterForm : UI_KeyRequesterForm
+        {
+            public bool PressEnter()
+            {
+                return ProcessDialogKey(Keys.Enter);
             }
         }
 

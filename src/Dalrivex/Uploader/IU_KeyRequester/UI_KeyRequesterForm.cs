@@ -47,7 +47,9 @@ namespace Dalrivex.Uploader.IU_KeyRequester
             screen.Location = new Point(0, 0);
             screen.Dock = DockStyle.Fill;
             
-            // Only one screen is hosted at a time.
+            // Only one screen is hosted at a time. The old screen's default button goes with it;
+            // a screen that needs one sets it in Initialize.
+            AcceptButton = null;
             Controls.Clear();
             Controls.Add(screen);
             

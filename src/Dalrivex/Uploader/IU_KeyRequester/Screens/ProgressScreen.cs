@@ -158,9 +158,9 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Screens
             else 
             {
                 string msg;
-                // The error text is matched literally. If its wording differs, the generic message
-                // with the raw text is shown instead.
-                if(e.Exception.Message.Contains("incorrect login/password"))
+                // The error text is matched in any case. If its wording differs, the generic
+                // message with the raw text is shown instead.
+                if(e.Exception.Message.ToLower().Contains("incorrect login/password"))
                 {
                     msg = Messages.InvalidAccountOrPassword;
                 }
