@@ -80,7 +80,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Tests
                 Assert.AreEqual(1, roots[1].SampleEntries.Count);
 
                 LicenseKeyRequestResult2[] results = { Result("K1"), Result("K2") };
-                new SamplesPatcher().PatchEntry(roots[0].SampleEntries[0], LicenseCombiner.Combile(results));
+                new SamplesPatcher().PatchEntry(roots[0].SampleEntries[0], LicenseCombiner.Combine(results));
 
                 byte[] bytes = File.ReadAllBytes(page);
                 Assert.AreEqual(new byte[] { 0xEF, 0xBB, 0xBF }, new[] { bytes[0], bytes[1], bytes[2] });

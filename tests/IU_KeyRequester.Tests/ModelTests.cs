@@ -90,10 +90,10 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Tests
         }
 
         [Test]
-        public void CombileRejectsNullAndEmpty()
+        public void CombineRejectsNullAndEmpty()
         {
-            Assert.Throws<ArgumentNullException>(() => LicenseCombiner.Combile(null));
-            Assert.Throws<ArgumentNullException>(() => LicenseCombiner.Combile(new LicenseKeyRequestResult2[0]));
+            Assert.Throws<ArgumentNullException>(() => LicenseCombiner.Combine(null));
+            Assert.Throws<ArgumentNullException>(() => LicenseCombiner.Combine(new LicenseKeyRequestResult2[0]));
         }
 
         [Test]

@@ -79,7 +79,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
             try
             {
                 SamplesPatcher patcher = new SamplesPatcher();
-                string licenseKey = LicenseCombiner.Combile(_keys);
+                string licenseKey = LicenseCombiner.Combine(_keys);
                 foreach (SamplesRoot root in e.Result)
                 {
                     foreach (SampleEntry entry in root.SampleEntries)

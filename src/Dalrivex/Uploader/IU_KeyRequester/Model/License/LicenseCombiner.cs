@@ -10,7 +10,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model.License
     /// Joins the first key of each result with ";", in array order; for three results with keys A,
     /// B, C this returns "A;B;C".
     /// </summary>
-    public static string Combile(LicenseKeyRequestResult2[] licenses)
+    public static string Combine(LicenseKeyRequestResult2[] licenses)
     {
       // An empty array is rejected as well as null, so a non-empty string is always expected back.
       if (licenses == null || licenses.Length == 0)
