@@ -14,7 +14,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
     internal sealed class KeyRequestAction : Base.BackgroundAction<LicenseKeyRequestResult2[]>
     {
         public KeyRequestAction(string email, string passwordHash,
-            IList<Model.Pair<int, string>> licenseParameters)
+            IList<Pair<int, string>> licenseParameters)
             : base(1)
         {
             _email = email;

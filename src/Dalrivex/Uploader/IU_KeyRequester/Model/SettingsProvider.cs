@@ -12,7 +12,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model
 
         public SettingsProvider()
         {
-            Settings = new global::Dalrivex.Uploader.IU_KeyRequester.Properties.Settings();
+            Settings = new Settings();
             Settings.Reload();
         }
 
@@ -46,17 +46,13 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model
         /// </summary>
         public IList<Pair<int, string>> GetLicenseBlocks()
         {
-            var s = Settings.LicenseKeyBlocks;
-            string[] values = null;
-            Pair<int, string>[] pairs = null;
-
-            values = s.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] values = Settings.LicenseKeyBlocks.Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
             if (values.Length < 1 || values.Length % 2 != 0)
             {
                 throw new ArgumentException(Exceptions.InvalidConfigFile);
             }
 
-            pairs = new Pair<int, string>[values.Length / 2];
+            Pair<int, string>[] pairs = new Pair<int, string>[values.Length / 2];
 
             try
             {

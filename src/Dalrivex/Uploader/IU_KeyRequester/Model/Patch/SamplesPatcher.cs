@@ -114,9 +114,8 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model.Patch
             using (FileStream r = File.OpenRead(fileName))
             {
                 var bom = new byte[3];
-                r.Read(bom, 0, 3);
-                bool hasBom = bom[0] == 0xef && bom[1] == 0xbb  && bom[2] == 0xbf; 
-                return hasBom;
+                r.Read(bom, 0, bom.Length);
+                return bom[0] == 0xef && bom[1] == 0xbb  && bom[2] == 0xbf;
             }
         }
     }

@@ -10,10 +10,8 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Model.Utils
             md5Hash.Initialize();
             byte[] data = md5Hash.ComputeHash(System.Text.Encoding.Unicode.GetBytes(value));
             System.Text.StringBuilder sBuilder = new System.Text.StringBuilder(data.Length * 2);
-            byte[] p = data;
-            for (int i = 0; (i < p.Length); i = (i + 1)) {
-                byte t = p[i];
-                sBuilder.AppendFormat(t.ToString("x2"));
+            for (int i = 0; i < data.Length; i++) {
+                sBuilder.Append(data[i].ToString("x2"));
             }
             return sBuilder.ToString();
         }
