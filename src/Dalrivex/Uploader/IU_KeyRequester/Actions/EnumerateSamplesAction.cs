@@ -45,7 +45,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
 				}
 				samplesRoots.Add(new SamplesRoot(entries));
 			}
-			ReportAboutProgress(1, string.Empty);
+			ReportAboutProgress(MaxProgress, string.Empty);
 			
 			ReportAboutComplete(samplesRoots);
 		}

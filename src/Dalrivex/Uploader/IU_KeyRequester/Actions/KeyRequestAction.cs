@@ -34,7 +34,7 @@ namespace Dalrivex.Uploader.IU_KeyRequester.Actions
             LicenseKeyRequestResult2[] result = requester.RequestLicense(_licenseParameters, _email, _passwordHash, true);
 
             // Reports the last step before completion so progress reaches its end.
-            ReportAboutProgress(1, String.Empty);
+            ReportAboutProgress(MaxProgress, String.Empty);
             ReportAboutComplete(result);
         }
 
